@@ -12,9 +12,6 @@ public class DefineHighestAnswer : MonoBehaviour
 		string result = string.Empty;
 		if (DataStorage.RetrieveModeDetail ().Equals (Constants.PLAYERPREF_TIMETRIAL_MODE)) {
 			result = DataStorage.RetrieveTimerTrialHighScoreAnswers ().ToString ();
-
-			// Replaces the value above with the "HighScoreAnswersTimeTrial" key.
-			result = PlayerPrefs.GetInt ("HighScoreAnswersTimeTrial").ToString ();
 		} else {
 			result = DataStorage.RetrieveClassicHighScoreAnswers ().ToString ();
 		}

@@ -168,7 +168,10 @@ public class GameController : MonoBehaviour
 
 	public void PlayButtonClickSound()
 	{
-		audioSource.PlayOneShot (click);
+		if (DataStorage.RetrieveSound () == 1) 
+		{
+			audioSource.PlayOneShot (click);
+		}
 	}
 
 	public void PlaySwooshOutSound()

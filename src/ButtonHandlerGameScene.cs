@@ -157,6 +157,7 @@ public class ButtonHandlerGameScene : MonoBehaviour
 		}
 		// The "ResetCounter" preference is cleared before leaving for the mode select scene.
 		PlayerPrefs.SetInt ("ResetCounter", 0);
+		Time.timeScale = 1.0f;
 		SceneManager.LoadScene (Constants.MODE_SELECT_SCENE);
 	}
 

@@ -71,7 +71,5 @@ namespace GoogleMobileAds.Api
 
 	public enum AdPosition
 	{
-		Top,
-		Bottom
 	}
 }

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		public const long FrameMs = 20;
+		internal const long FrameMs = 20;
 
 		internal static List<GameObject> objects = new List<GameObject> ();
 		internal static List<Object> destroyed = new List<Object> ();
@@ -20,9 +20,9 @@ namespace UnityEngine
 		static bool quiet;
 		static int pendingScene = -1;
 
-		public static string SceneName { get; private set; }
+		internal static string SceneName { get; private set; }
 
-		public static bool QuitRequested { get; internal set; }
+		internal static bool QuitRequested { get; set; }
 
 		// Adds a scene to the build order; a scene added again under its name keeps its index.
 		public static void AddScene (string name, Action build)
@@ -45,7 +45,7 @@ namespace UnityEngine
 		}
 
 		// Clears the scene, time, input and PlayerPrefs, as a fresh start of the game.
-		public static void Reset ()
+		internal static void Reset ()
 		{
 			objects.Clear ();
 			destroyed.Clear ();
@@ -279,7 +279,7 @@ namespace UnityEngine
 		}
 
 		// One frame: Start, Update, coroutines, Invoke, then what waits for the end of the frame.
-		public static void Frame ()
+		internal static void Frame ()
 		{
 			deltaMs = (long)Math.Round (FrameMs * Time.timeScale);
 			RunStarts ();

@@ -47,11 +47,6 @@ namespace UnityEngine
 		{
 			return Engine.Live ().Where (go => go.activeInHierarchy).SelectMany (go => go.components).OfType<T> ().FirstOrDefault ();
 		}
-
-		public override string ToString ()
-		{
-			return name;
-		}
 	}
 
 	public sealed class GameObject : Object
@@ -119,8 +114,6 @@ namespace UnityEngine
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
 		public Transform transform { get { return gameObject.transform; } }
-
-		public string tag { get { return gameObject.tag; } }
 
 		public T GetComponent<T> ()
 		{

@@ -67,8 +67,6 @@ namespace UnityEngine
 	{
 		public static float timeScale = 1;
 
-		public static float time { get { return Engine.scaledMs / 1000f; } }
-
 		public static float deltaTime { get { return Engine.deltaMs / 1000f; } }
 
 		public static float unscaledDeltaTime { get { return Engine.FrameMs / 1000f; } }
@@ -98,7 +96,6 @@ namespace UnityEngine
 	public enum ScreenOrientation
 	{
 		Portrait = 1,
-		PortraitUpsideDown = 2,
 		LandscapeLeft = 3,
 		LandscapeRight = 4
 	}

@@ -53,7 +53,7 @@ public class ConsolePlayer
 			break;
 		case "click":
 			// The topmost button of that name is the newest, as it is drawn last.
-			Button button = Engine.Live ().Where (go => go.name == argument && go.activeInHierarchy)
+			Button button = Engine.Active ().Where (go => go.name == argument)
 				.Select (go => go.GetComponent<Button> ()).LastOrDefault (b => b && b.enabled);
 			if (button == null) {
 				return "no button " + argument + " on the screen\n";
@@ -81,13 +81,13 @@ public class ConsolePlayer
 		}
 		Engine.events.Clear ();
 		text.Append ("[").Append (Engine.SceneName).AppendLine ("]");
-		foreach (GameObject go in Engine.Live ().Where (o => o.activeInHierarchy)) {
+		foreach (GameObject go in Engine.Active ()) {
 			string shown = Shows (go);
 			if (shown.Length > 0) {
 				text.Append ("  ").Append (go.name).AppendLine (shown);
 			}
 		}
-		AudioSource music = Engine.Live ().Where (go => go.activeInHierarchy).SelectMany (go => go.components)
+		AudioSource music = Engine.Active ().SelectMany (go => go.components)
 			.OfType<AudioSource> ().FirstOrDefault (a => a.isPlaying);
 		text.Append ("  music: ").AppendLine (music == null ? "off" : music.clip.name);
 		return text.ToString ();
@@ -119,8 +119,8 @@ public class ConsolePlayer
 	public static int Play (string[] args, TextReader input, TextWriter output)
 	{
 		int width = 1080, height = 1920;
-		string[] size = args.Length > 0 ? args [0].Split ('x') : new[] { "1080", "1920" };
-		if (size.Length != 2 || !int.TryParse (size [0], out width) || !int.TryParse (size [1], out height) || width <= 0 || height <= 0) {
+		string[] size = args.Length > 0 ? args [0].Split ('x') : null;
+		if (size != null && (size.Length != 2 || !int.TryParse (size [0], out width) || !int.TryParse (size [1], out height) || width <= 0 || height <= 0)) {
 			output.WriteLine ("usage: [WIDTHxHEIGHT], then one command a line: " + Commands);
 			return 2;
 		}

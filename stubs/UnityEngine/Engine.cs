@@ -105,6 +105,12 @@ namespace UnityEngine
 			return objects.Where (go => !Root (go).prefab);
 		}
 
+		// The live objects that are active in the hierarchy, in creation order.
+		internal static IEnumerable<GameObject> Active ()
+		{
+			return Live ().Where (go => go.activeInHierarchy);
+		}
+
 		static bool IsLive (GameObject go)
 		{
 			return go.Alive && !Root (go).prefab;
@@ -117,7 +123,7 @@ namespace UnityEngine
 
 		static List<Behaviour> Behaviours ()
 		{
-			return Live ().Where (go => go.activeInHierarchy).SelectMany (go => go.components).OfType<Behaviour> ().ToList ();
+			return Active ().SelectMany (go => go.components).OfType<Behaviour> ().ToList ();
 		}
 
 		// Unity logs an exception from a script and goes on with the frame.

@@ -45,7 +45,7 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T> () where T : Object
 		{
-			return Engine.Live ().Where (go => go.activeInHierarchy).SelectMany (go => go.components).OfType<T> ().FirstOrDefault ();
+			return Engine.Active ().SelectMany (go => go.components).OfType<T> ().FirstOrDefault ();
 		}
 	}
 
@@ -95,13 +95,13 @@ namespace UnityEngine
 		// Active objects only, as in Unity.
 		public static GameObject Find (string name)
 		{
-			return Engine.Live ().FirstOrDefault (go => go.name == name && go.activeInHierarchy);
+			return Engine.Active ().FirstOrDefault (go => go.name == name);
 		}
 
 		// The first active match in creation order.
 		public static GameObject FindGameObjectWithTag (string tag)
 		{
-			return Engine.Live ().FirstOrDefault (go => go.tag == tag && go.activeInHierarchy);
+			return Engine.Active ().FirstOrDefault (go => go.tag == tag);
 		}
 	}
 

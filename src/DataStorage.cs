@@ -25,9 +25,9 @@ public class DataStorage
 	/**
  * Stores the current score of the player in a time trial game mode
  */
-	public static void StoreTimerTrialCurrentGameAnswers (float correctAnswers)
+	public static void StoreTimerTrialCurrentGameAnswers (int correctAnswers)
 	{
-		PlayerPrefs.SetFloat (Constants.PLAYERPREF_TIMETRIAL_CURRECTGAME_ANSWERS, correctAnswers);
+		PlayerPrefs.SetInt (Constants.PLAYERPREF_TIMETRIAL_CURRECTGAME_ANSWERS, correctAnswers);
 	}
 
 	/**
@@ -57,9 +57,9 @@ public class DataStorage
 	/**
  * Stores the highest score of the player in a time trial game mode
  */
-	public static void StoreTimerTrialHighScoreAnswers (float correctAnswers)
+	public static void StoreTimerTrialHighScoreAnswers (int correctAnswers)
 	{
-		PlayerPrefs.SetFloat (Constants.PLAYERPREF_TIMETRIAL_HIGHSCORE_ANSWERS, correctAnswers);
+		PlayerPrefs.SetInt (Constants.PLAYERPREF_TIMETRIAL_HIGHSCORE_ANSWERS, correctAnswers);
 	}
 
 	/**

@@ -9,7 +9,7 @@ public class QuestionButtonController : MonoBehaviour
     /// </summary>
     public void OnCorrectButtonClick()
     {
-        if(!GameManager.Instance.IsFirstTouch)
+        if(!GameManager.Instance.IsFirstTouch && !GameManager.Instance.IsAnswerSelected)
         {
             GameManager.Instance.IsAnswerSelected = true;
             if (GameManager.Instance.QuestionResult == GameManager.Instance.DisplayedResult)
@@ -33,11 +33,11 @@ public class QuestionButtonController : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the chance count as it stands; TurnCounter is never changed here, so the game ends
-    /// here only if it is already zero or below.
+    /// Takes one chance and shows the count; at zero or below the game ends.
     /// </summary>
     void WrongAnswer()
     {
+        GameManager.Instance.TurnCounter--;
         GameObject.Find("ChancesText").GetComponent<TextMesh>().text = "Chance : " + GameManager.Instance.TurnCounter;
         ForChar.instance.WhenSad();
         if (GameManager.Instance.TurnCounter <= 0) 
@@ -86,7 +86,7 @@ public class QuestionButtonController : MonoBehaviour
 	/// </summary>
 	public void OnWrongButtonClick()
 	{
-		if(!GameManager.Instance.IsFirstTouch)
+		if(!GameManager.Instance.IsFirstTouch && !GameManager.Instance.IsAnswerSelected)
         {
             GameManager.Instance.IsAnswerSelected = true;
             if (GameManager.Instance.QuestionResult != GameManager.Instance.DisplayedResult)

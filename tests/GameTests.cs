@@ -244,6 +244,9 @@ public class GameTests
 		Assert.Contains ("HighestAnswer \"2\"", over);
 		Assert.Contains ("music: game_over", over);
 		Assert.Equal (2, PlayerPrefs.GetInt ("TimerTrialHighScoreAnswers"));
+		Assert.Equal (2, DataStorage.RetrieveTimerTrialCurrentGameAnswers ());
+		DataStorage.StoreTimerTrialHighScoreAnswers (3);
+		Assert.Contains ("BEST SCORE TIME TRIAL: 3", game.Do ("click ButtonHome"));
 	}
 
 	[Fact]
